@@ -85,8 +85,8 @@ namespace GARDETOR.Diseases.Commons
 
             try
             {
-                // The cache becomes null only if FillJson returns null. After that, every call
-                // returns 204 without trying to refill.
+                // The cache becomes null only if FillJson returns null. That call and every later
+                // one return 204, and later ones do not try to refill.
                 if (_cacheGeneticMap == null)
                 {
                     result.Alert = _code204;
@@ -98,10 +98,10 @@ namespace GARDETOR.Diseases.Commons
                 if (_cacheGeneticMap.Manifestations.Count == 0)
                     await CacheFill();
 
-                result.Alert = _code200;
+                result.Alert = _cacheGeneticMap == null ? _code204 : _code200;
                 // Returns the cached object itself rather than a copy, so any change a caller
                 // makes to Protocol also changes the cache.
-                result.Protocol = _cacheGeneticMap;
+                result.Protocol = _cacheGeneticMap ?? result.Protocol;
             }
             catch (System.Exception ex)
             {

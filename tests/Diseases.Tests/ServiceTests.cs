@@ -1,5 +1,6 @@
 using GARDETOR.Diseases.Models;
 using GARDETOR.Diseases.Models.Items;
+using GARDETOR.Diseases.Models.Link;
 using Newtonsoft.Json;
 using System.IO;
 using System.Linq;
@@ -45,6 +46,10 @@ namespace GARDETOR.Diseases.Tests
             string json = JsonConvert.SerializeObject(response);
             foreach (string key in new[] { "\"alert\"", "\"protocol\"", "\"manifestations\"", "\"descryption\"", "\"manifistationMechanism\"" })
                 Assert.Contains(key, json);
+
+            string belok = @"{""id"":5,""weight"":0.5,""linkGenes"":[{""id"":7,""weight"":0.25}]}";
+            LinkManifestationItem link = JsonConvert.DeserializeObject<LinkManifestationItem>($"{{\"linkBeloks\":[{belok}]}}");
+            Assert.Contains(belok, JsonConvert.SerializeObject(link));
         }
 
         [Fact]

@@ -1,9 +1,8 @@
 /*
  * Root link for one manifestation inside a section. It carries a chance value, a field-name id and
- * four lists that reach genes, beloks, mutations and alleles directly. The allele and mutation
- * entries nest further links down to genes.
+ * four lists that reach genes, beloks, mutations and alleles directly. The belok, allele and
+ * mutation entries nest further links down to genes.
  */
-using GARDETOR.Diseases.Models.Items;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 
@@ -15,11 +14,7 @@ namespace GARDETOR.Diseases.Models.Link
         private double _chance;
         private uint _fieldNameId;
         private List<LinkGenItem> _linkGenes;
-        /// <summary>
-        /// Unlike the other three lists, this one holds BelokItem entries. These carry an id, a
-        /// name and a description, but no weight.
-        /// </summary>
-        private List<BelokItem> _linkBeloks;
+        private List<LinkBelokItem> _linkBeloks;
         private List<LinkMutationItem> _linkMutations;
         private List<LinkAllelItem> _linkAllels;
 
@@ -30,7 +25,7 @@ namespace GARDETOR.Diseases.Models.Link
         public LinkManifestationItem()
         {
             _linkGenes = new List<LinkGenItem>();
-            _linkBeloks = new List<BelokItem>();
+            _linkBeloks = new List<LinkBelokItem>();
             _linkMutations = new List<LinkMutationItem>();
             _linkAllels = new List<LinkAllelItem>();
         }
@@ -48,7 +43,7 @@ namespace GARDETOR.Diseases.Models.Link
         public List<LinkGenItem> LinkGenes { get => _linkGenes; set => _linkGenes = value; }
 
         [JsonProperty("linkBeloks")]
-        public List<BelokItem> LinkBeloks { get => _linkBeloks; set => _linkBeloks = value; }
+        public List<LinkBelokItem> LinkBeloks { get => _linkBeloks; set => _linkBeloks = value; }
 
         [JsonProperty("linkMutations")]
         public List<LinkMutationItem> LinkMutations { get => _linkMutations; set => _linkMutations = value; }
