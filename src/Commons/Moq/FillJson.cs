@@ -3,9 +3,7 @@ using GARDETOR.ClassificationGroup.Models;
 using GARDETOR.Diseases.Models;
 using GARDETOR.Diseases.Models.Items;
 using GARDETOR.Diseases.Models.Link;
-using Newtonsoft.Json;
 using System.Collections.Generic;
-using System.Net.Http;
 using System.Threading.Tasks;
 
 namespace GARDETOR.Diseases.Commons.Moq
