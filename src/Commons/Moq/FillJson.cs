@@ -93,9 +93,6 @@ namespace GARDETOR.Diseases.Commons.Moq
             AllelItem allelItem = new AllelItem();
             MutationItem mutationItem = new MutationItem();
             GenItem genItem = new GenItem();
-            // belokItem is created but never put into the map. Belok in each risk item is the text
-            // "-".
-            BelokItem belokItem = new BelokItem();
             List<ManifestationFactorRiskItem> manifestationFactorRisks = new List<ManifestationFactorRiskItem>();
             // These three strings are reused across all blocks. Each block overwrites the contents
             // before building its manifestation, and a block that does not overwrite one of them
@@ -640,7 +637,6 @@ namespace GARDETOR.Diseases.Commons.Moq
             AllelItem allelItem = new AllelItem();
             MutationItem mutationItem = new MutationItem();
             GenItem genItem = new GenItem();
-            BelokItem belokItem = new BelokItem();
             List<ManifestationFactorRiskItem> manifestationFactorRisks = new List<ManifestationFactorRiskItem>();
             string ManifestationFullContent = "";
             string ManifestationSmallContent = "";
