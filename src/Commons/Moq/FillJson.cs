@@ -644,7 +644,7 @@ namespace GARDETOR.Diseases.Commons.Moq
             // empty.
             string ManifistationMechanism = "";
 
-            ManifestationFullContent = "-"; ;
+            ManifestationFullContent = "-";
 
             ManifestationSmallContent = "Дилатационная кардиомиопатия";
 
